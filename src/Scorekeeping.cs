@@ -15,8 +15,8 @@ public class Scorekeeping : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        Score1 = gameObject.GetComponent("P1ScoreCount") as Text;
-        Score2 = gameObject.GetComponent("P2ScoreCount") as Text;
+        Score1 = GameObject.Find("P1ScoreCount").GetComponent<Text>();
+        Score2 = GameObject.Find("P2ScoreCount").GetComponent<Text>();
     }
 
     // Update is called once per frame
